@@ -1,0 +1,10 @@
+using UnityEngine;
+public class SceneManager : MonoBehaviour
+{
+    public static SceneManager instance;
+    public PlayGameController PlayGameController;
+    void Awake()
+    {
+        instance = this;
+    }
+}
