@@ -14,8 +14,7 @@ public class AnimEnd : MonoBehaviour
     {
         // The name is split on space and parentheses, so the number in the third piece becomes
         // Stt, and int.Parse throws if that piece is missing or not numeric.
-        string[] a = this.transform.name.Split(' ', '(', ')');
-        Stt = int.Parse(a[2]);
+        Stt = int.Parse(this.transform.name.Split(' ', '(', ')')[2]);
     }
     private void OnEnable()
     {
